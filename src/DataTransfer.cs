@@ -1,0 +1,10 @@
+using System.Collections.Concurrent;
+using System.Windows.Forms;
+
+namespace PF2_PCApp
+{
+    /// <summary>
+    /// Callback that reports whether the connection was closed.
+    /// </summary>
+    public delegate void DataTransfer(bool closed);
+}
