@@ -2,11 +2,8 @@ using PF2_PCApp.Properties;
 using ScottPlot;
 using System.ComponentModel.Design;
 using System.IO;
-using System.Reflection.PortableExecutable;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using static System.Runtime.InteropServices.JavaScript.JSType;
-using static PF2_PCApp.DataBuffers;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace PF2_PCApp
