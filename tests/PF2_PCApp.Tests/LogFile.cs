@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 
@@ -9,6 +10,12 @@ namespace PF2_PCApp.Tests
     internal static class LogFile
     {
         public const string Name = "PF2Log_0A1B2C3D4E5F_2026-12-01_103000_A.txt";
+
+        /// <summary>
+        /// The chart's x value (an OLE Automation date) for a time relative to the download time
+        /// in Name.
+        /// </summary>
+        public static double At(int seconds) => new DateTime(2026, 12, 1, 10, 30, 0).AddSeconds(seconds).ToOADate();
 
         public const string Holding = "0,30\n1,1\n2,2\n3,10\n4,1\n5,1\n6,1\n7,5\n8,0\n9,500\n10,60";
 

@@ -1,13 +1,10 @@
-using System;
 using Xunit;
 
 namespace PF2_PCApp.Tests
 {
     public class LogParsingTests
     {
-        private static readonly DateTime Download = new DateTime(2026, 12, 1, 10, 30, 0);
-
-        private static double At(int seconds) => Download.AddSeconds(seconds).ToOADate();
+        private static double At(int seconds) => LogFile.At(seconds);
 
         private static (bool, bool) Parse(string records, string holding = LogFile.Holding)
         {
