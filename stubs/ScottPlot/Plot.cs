@@ -52,6 +52,7 @@ namespace ScottPlot
             line.Location.CoordinateFrame = CoordType.XScaleYChartFraction;
             line.Line.Width = width;
             line.Line.Style = style == LineStyle.Dash ? DashStyle.Dash : DashStyle.Solid;
+            line.IsClippedToChartRect = true;
             pane.GraphObjList.Add(line);
         }
 
