@@ -89,8 +89,11 @@ namespace ScottPlot
             AxesChanged?.Invoke(this, EventArgs.Empty);
             // A handler may move the limits again; show where they ended.
             shownLimits = Plot.GetAxisLimits();
-            AxisChange();
-            Invalidate();
+            if (!shownLimits.Equals(limits))
+            {
+                AxisChange();
+                Invalidate();
+            }
         }
     }
 }
