@@ -747,10 +747,13 @@ namespace PF2_PCApp
             {
                 try
                 {
-                    // The pause gives the closed save dialog time to leave the screen.
+                    // The closed save dialog leaves the screen on the message loop's next pass, and
+                    // the window repaints what it uncovered on the pass after the pause.
                     // CopyFromScreen grabs whatever is visible inside the form's bounds, including
                     // its border and any overlapping windows.
+                    System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(500);
+                    System.Windows.Forms.Application.DoEvents();
                     Rectangle bounds = this.Bounds;
                     using (Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height))
                     {
