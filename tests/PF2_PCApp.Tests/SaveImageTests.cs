@@ -16,6 +16,8 @@ namespace PF2_PCApp.Tests
             File.Delete(path);
             using (Form1 form = Ui.ShowForm1())
             {
+                // Mono cascades each new window; CopyFromScreen needs all of this one on the screen.
+                form.Location = Point.Empty;
                 Ui.Call(form, "openLogFile", LogFile.Write());
                 ToolStripMenuItem save = Ui.Get<ToolStripMenuItem>(form, "saveCurrentGraphImageToolStripMenuItem");
                 Assert.Empty(Ui.WhileModal(save.PerformClick, Ui.ChooseFile(path, "Save")));
