@@ -42,7 +42,7 @@ namespace PF2_PCApp
             if (totalLength <= (maxLength - 100))
             {
                 textbox.Text += value;
-                totalLength += value.Length;
+                totalLength += value?.Length ?? 0;
             }
         }
 

@@ -14,6 +14,7 @@ namespace PF2_PCApp.Tests
             {
                 ControlWriter writer = new ControlWriter(first, 1000);
                 writer.Write(new string('a', 899));
+                writer.Write((string)null);
                 writer.Write("bc");
                 writer.Write("dropped");
                 writer.Write('!');
