@@ -142,7 +142,7 @@ namespace PF2_PCApp
 
         private void allowYAxisZoom_CheckedChanged(object sender, EventArgs e)
         {
-            updateMainFormSettings();
+            if (!disable_interrupts) { updateMainFormSettings(); }
         }
     }
 }

@@ -196,9 +196,15 @@ namespace PF2_PCApp.Tests
                 Ui.Call(popup, "OnDeactivate", EventArgs.Empty);
                 Assert.True(popup.IsDisposed);
                 Assert.Null(Ui.Get<ZoomControl>(form, "zoompopup"));
+                // Opening the window again keeps the y zoom made with the wheel.
+                PointF middle = chart.GraphPane.GeneralTransform(At(-3600), 100, ZedGraph.CoordType.AxisXYScale);
+                Ui.Call(chart, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, (int)middle.X, (int)middle.Y, 120));
+                AxisLimits zoomed = chart.Plot.GetAxisLimits();
                 zoom.PerformClick();
                 ZoomControl next = Ui.Get<ZoomControl>(form, "zoompopup");
                 Assert.NotSame(popup, next);
+                limits = chart.Plot.GetAxisLimits();
+                Assert.Equal((zoomed.YMin, zoomed.YMax), (limits.YMin, limits.YMax));
                 Assert.True(Ui.Get<RadioButton>(next, "rb_custom").Checked);
                 next.Close();
             }
