@@ -158,13 +158,12 @@ namespace PF2_PCApp
                     if (Log.Count > 0)
                     {
                         lastEntry = (LogElement)Log.Last().Clone();
-                        // When the newest entry is an alarm, a copy stamped at second zero is
-                        // appended after the sort, so it lands last in Log with the smallest
-                        // timestamp. The final LinearLog element then becomes that alarm at zero.
+                        // When the newest entry is an alarm, a copy stamped at second zero, the
+                        // download time, is appended, so the alarm holds up to the download.
+                        // Record timestamps are negative offsets from that time, so the copy
+                        // stays last in time order without another sort.
                         if (lastEntry.Type == 'A')
                         {
-                            // This copy is added after sorting and is never re-sorted, so anything
-                            // that needs Log ordered must take that into account.
                             lastEntry.Timestamp = 0;
                             Log.Add(lastEntry);
                         }
@@ -681,8 +680,9 @@ namespace PF2_PCApp
         /// </summary>
         public static (double, int) GetAverageCycleTime(double XMin, double XMax)
         {
-            int i1 = 0;
-            int i2 = 0;
+            // No slot at or after XMin, or none at or before XMax, leaves i1 past i2: no data.
+            int i1 = Int32.MaxValue;
+            int i2 = -1;
             // An empty range is reported as no data, using the same result as when no slots match.
             if (XMax == XMin)
             {
@@ -696,9 +696,7 @@ namespace PF2_PCApp
                     break;
                 }
             }
-            // This loop stops before index 0, so if only the first slot is at or before XMax, i2
-            // stays 0 and the result covers slot 0 only.
-            for (int i = thirtySecondAvgTimestampData.Length - 1; i > 0; i--)
+            for (int i = thirtySecondAvgTimestampData.Length - 1; i >= 0; i--)
             {
                 if (thirtySecondAvgTimestampData[i] <= XMax)
                 {
