@@ -764,8 +764,9 @@ namespace PF2_PCApp
                         bitmap.Save(saveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
                     }
                 }
-                catch { }
+                catch { MessageBox.Show("Failed to save the graph image"); }
             }
+            saveFileDialog.Dispose();
         }
         private void allowYAxisZoom_CheckedChanged(object sender, EventArgs e)
         {
@@ -798,7 +799,7 @@ namespace PF2_PCApp
                     openLogFile(MyFiles[0]);
                 }
             }
-            catch { }
+            catch { MessageBox.Show("Log file error. Failed to load"); }
         }
 
         private void comboBox_flowGraph_SelectedIndexChanged(object sender, EventArgs e)
