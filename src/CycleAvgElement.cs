@@ -1,4 +1,3 @@
-using PF2_PCApp.Properties;
 using System;
 
 namespace PF2_PCApp

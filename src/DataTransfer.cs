@@ -1,6 +1,3 @@
-using System.Collections.Concurrent;
-using System.Windows.Forms;
-
 namespace PF2_PCApp
 {
     /// <summary>

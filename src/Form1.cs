@@ -1,10 +1,7 @@
 using PF2_PCApp.Properties;
 using ScottPlot;
-using System.ComponentModel.Design;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml.Linq;
-using static System.Net.Mime.MediaTypeNames;
 
 namespace PF2_PCApp
 {
@@ -751,9 +748,9 @@ namespace PF2_PCApp
                     // the window repaints what it uncovered on the pass after the pause.
                     // CopyFromScreen grabs whatever is visible inside the form's bounds, including
                     // its border and any overlapping windows.
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     System.Threading.Thread.Sleep(500);
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     Rectangle bounds = this.Bounds;
                     using (Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height))
                     {
