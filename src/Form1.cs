@@ -334,17 +334,17 @@ namespace PF2_PCApp
             double yMax = al.YMax;
 
             double[] xs = Log_Parsing.Log_Get_Timestamp_Plot_Data();
-            // In these two names, dateTimeTot holds the left edge and dateTimeFrom holds the right
-            // edge. Every preset below measures from dateTimeFrom.
-            DateTime dateTimeTot = DateTime.FromOADate(xMin);
-            DateTime dateTimeFrom = DateTime.FromOADate(xMax);
+            // dateTimeFrom is the left edge and dateTimeTot the right edge. Every preset below
+            // measures from dateTimeTot.
+            DateTime dateTimeFrom = DateTime.FromOADate(xMin);
+            DateTime dateTimeTot = DateTime.FromOADate(xMax);
             if (xs != null)
             {
                 // With at least two samples, the right edge is the last log timestamp rather than
                 // the autoscaled maximum. With zero or one sample it stays at the autoscaled xMax.
                 if (xs.Length > 1)
                 {
-                    dateTimeFrom = DateTime.FromOADate(xs[xs.Length - 1]);
+                    dateTimeTot = DateTime.FromOADate(xs[xs.Length - 1]);
                 }
             }
             
@@ -353,35 +353,35 @@ namespace PF2_PCApp
             {
                 // Day preset: the window starts 24 h before the right edge. It ends 1% of a day
                 // (864 s, about 14 min) after it, so the last point is not on the border.
-                dateTimeTot = dateTimeFrom.AddSeconds(-1.0*24.0*3600.0);
-                dateTimeFrom = dateTimeFrom.AddSeconds(0.01*24.0*3600.0);
-                xMax = dateTimeFrom.ToOADate();
-                xMin = dateTimeTot.ToOADate();
+                dateTimeFrom = dateTimeTot.AddSeconds(-1.0*24.0*3600.0);
+                dateTimeTot = dateTimeTot.AddSeconds(0.01*24.0*3600.0);
+                xMax = dateTimeTot.ToOADate();
+                xMin = dateTimeFrom.ToOADate();
             } else if (zoom_week)
             {
                 // Week preset: the window starts 7 days back, with a right margin of 1% of a week
                 // (6048 s, about 1 h 41 min).
-                dateTimeTot = dateTimeFrom.AddSeconds(-7.0 * 24.0 * 3600.0);
-                dateTimeFrom = dateTimeFrom.AddSeconds(0.01 * 7.0 * 24.0 * 3600.0);
-                xMax = dateTimeFrom.ToOADate();
-                xMin = dateTimeTot.ToOADate();
+                dateTimeFrom = dateTimeTot.AddSeconds(-7.0 * 24.0 * 3600.0);
+                dateTimeTot = dateTimeTot.AddSeconds(0.01 * 7.0 * 24.0 * 3600.0);
+                xMax = dateTimeTot.ToOADate();
+                xMin = dateTimeFrom.ToOADate();
             } else if (zoom_month)
             {
                 // Month preset: the window starts 31 days back, with a right margin of 1% of 31
                 // days (26784 s, about 7 h 26 min).
-                dateTimeTot = dateTimeFrom.AddSeconds(-31.0 * 24.0 * 3600.0);
-                dateTimeFrom = dateTimeFrom.AddSeconds(0.01 * 31.0 * 24.0 * 3600.0);
-                xMax = dateTimeFrom.ToOADate();
-                xMin = dateTimeTot.ToOADate();
+                dateTimeFrom = dateTimeTot.AddSeconds(-31.0 * 24.0 * 3600.0);
+                dateTimeTot = dateTimeTot.AddSeconds(0.01 * 31.0 * 24.0 * 3600.0);
+                xMax = dateTimeTot.ToOADate();
+                xMin = dateTimeFrom.ToOADate();
             } else if (zoom_full)
             {
                 // Full preset: the left edge stays at the autoscaled minimum, and the right edge
                 // gains 1% of the span. Example: a 10-day log gets 2.4 h of extra room on the
                 // right.
-                TimeSpan timeSpan = dateTimeFrom - dateTimeTot;
+                TimeSpan timeSpan = dateTimeTot - dateTimeFrom;
                 double offset = timeSpan.TotalSeconds * 0.01;
-                dateTimeFrom = dateTimeFrom.AddSeconds(offset);
-                xMax = dateTimeFrom.ToOADate();
+                dateTimeTot = dateTimeTot.AddSeconds(offset);
+                xMax = dateTimeTot.ToOADate();
             } else if (zoom_custom)
             {
                 // Custom zoom reuses the dates last stored by the axes-changed handler.
@@ -696,12 +696,12 @@ namespace PF2_PCApp
             gb_HighlightedPoints.Text = string.Format("Highlighted Point: {0:dd MMM yyyy HH:mm:ss}", dt);
 
             // 1 means 24 V and 0 means battery; any other return value is shown as unknown.
-            int idx = Log_Parsing.Log_Get_Most_Recent_Power_Event(pointX);
-            if (idx == 1)
+            int powerValue = Log_Parsing.Log_Get_Most_Recent_Power_Event(pointX);
+            if (powerValue == 1)
             {
                 lb_PowerState.Text = "Power State: 24V";
             }
-            else if (idx == 0)
+            else if (powerValue == 0)
             {
                 lb_PowerState.Text = "Power State: Battery";
             }
@@ -826,16 +826,16 @@ namespace PF2_PCApp
 
             DateTime dt1 = DateTime.FromOADate(xMin);
             DateTime dt2 = DateTime.FromOADate(xMax);
-            (double pintsPerDay, double litersPerDay) = Log_Parsing.GetOilConsumed(xMin, xMax);
+            (double oilConsumedPints, double oilConsumedLiters) = Log_Parsing.GetOilConsumed(xMin, xMax);
             // Either pints choice shows pints; every other combo text shows liters.
             if((comboBox_flowGraph.Text == "Pints per Hour") || (comboBox_flowGraph.Text == "Pints per Day"))
             {
-                main_oilConsumed.Text = pintsPerDay.ToString("0.000");
+                main_oilConsumed.Text = oilConsumedPints.ToString("0.000");
                 label_oilConsumed.Text = "Oil Consumed (pints)";
             }
             else
             {
-                main_oilConsumed.Text = litersPerDay.ToString("0.000");
+                main_oilConsumed.Text = oilConsumedLiters.ToString("0.000");
                 label_oilConsumed.Text = "Oil Consumed (liters)";
             }
             (double avg, int time) = Log_Parsing.GetAverageCycleTime(xMin, xMax);
@@ -855,32 +855,32 @@ namespace PF2_PCApp
             double[] xs = Log_Parsing.Log_Get_Timestamp_Plot_Data();
             if (xs != null)
             {
-                (double pintsPerDay, double litersPerDay) = Log_Parsing.GetOilConsumed(xs[0], xs[xs.Length - 1]);
+                (double oilConsumedPints, double oilConsumedLiters) = Log_Parsing.GetOilConsumed(xs[0], xs[xs.Length - 1]);
                 if ((comboBox_flowGraph.Text == "Pints per Hour") || (comboBox_flowGraph.Text == "Pints per Day"))
                 {
-                    main_totalOilConsumed.Text = pintsPerDay.ToString("0.000");
+                    main_totalOilConsumed.Text = oilConsumedPints.ToString("0.000");
                     label_totalOilConsumed.Text = "Total Oil Consumed (pints)";
                 }
                 else
                 {
-                    main_totalOilConsumed.Text = litersPerDay.ToString("0.000");
+                    main_totalOilConsumed.Text = oilConsumedLiters.ToString("0.000");
                     label_totalOilConsumed.Text = "Total Oil Consumed (liters)";
                 }
             }
         }
 
         /// <summary>
-        /// Reads holding registers w[0..10] and input registers x[0..25], so the arrays must hold
-        /// at least 11 and 26 values. A code with no matching branch leaves that box's previous
+        /// Reads holding registers 0 to 10 and input registers 0 to 25, so the arrays must hold at
+        /// least 11 and 26 values. A code with no matching branch leaves that box's previous
         /// text unchanged.
         /// </summary>
         private void PopulateModbusRegisters()
         {
-            uint[] w = Log_Parsing.Log_Get_Holding_Registers();
-            uint[] x = Log_Parsing.Log_Get_Input_Registers();
+            uint[] holdingRegisters = Log_Parsing.Log_Get_Holding_Registers();
+            uint[] inputRegisters = Log_Parsing.Log_Get_Input_Registers();
 
-            hr_alarmTime.Text = w[0].ToString();
-            if (w[1] == 0)
+            hr_alarmTime.Text = holdingRegisters[0].ToString();
+            if (holdingRegisters[1] == 0)
             {
                 hr_alarmOutput.Text = "Normally Open";
             }
@@ -889,21 +889,21 @@ namespace PF2_PCApp
                 hr_alarmOutput.Text = "Normally Closed";
             }
             
-            if(w[2] == 0)
+            if(holdingRegisters[2] == 0)
             {
                 hr_pulsedWarningOutput.Text = "Off";
             }
-            else if (w[2] == 1)
+            else if (holdingRegisters[2] == 1)
             {
                 hr_pulsedWarningOutput.Text = "Pulsed";
             }
-            else if (w[2] == 2)
+            else if (holdingRegisters[2] == 2)
             {
                 hr_pulsedWarningOutput.Text = "Warning";
             }
             
-            hr_alarmWarningTime.Text = w[3].ToString();
-            if (w[4] == 0)
+            hr_alarmWarningTime.Text = holdingRegisters[3].ToString();
+            if (holdingRegisters[4] == 0)
             {
                 hr_pulsedIn.Text = "Off";
             }
@@ -911,36 +911,36 @@ namespace PF2_PCApp
             {
                 hr_pulsedIn.Text = "On";
             }
-            if (w[5] == 0)
+            if (holdingRegisters[5] == 0)
             {
                 hr_serialMode.Text = "Off";
             }
-            else if (w[5] == 1)
+            else if (holdingRegisters[5] == 1)
             {
                 hr_serialMode.Text = "Modbus";
             }
-            else if (w[5] == 2)
+            else if (holdingRegisters[5] == 2)
             {
                 hr_serialMode.Text = "Console";
             }
-            if (w[6] == 0)
+            if (holdingRegisters[6] == 0)
             {
                 hr_serialBaud.Text = "9600bps";
             }
-            else if (w[6] == 1)
+            else if (holdingRegisters[6] == 1)
             {
                 hr_serialBaud.Text = "19200bps";
             }
-            else if (w[6] == 2)
+            else if (holdingRegisters[6] == 2)
             {
                 hr_serialBaud.Text = "38400bps";
             }
-            else if (w[6] == 3)
+            else if (holdingRegisters[6] == 3)
             {
                 hr_serialBaud.Text = "115200bps";
             }
-            hr_modbusID.Text = w[7].ToString();
-            if (w[8] == 0)
+            hr_modbusID.Text = holdingRegisters[7].ToString();
+            if (holdingRegisters[8] == 0)
             {
                 hr_dividerBlockUnits.Text = "cu-in";
             }
@@ -948,47 +948,47 @@ namespace PF2_PCApp
             {
                 hr_dividerBlockUnits.Text = "cu-cm";
             }
-            hr_dividerBlockVolume.Text = w[9].ToString();
-            hr_logSampleRate.Text = w[10].ToString();
+            hr_dividerBlockVolume.Text = holdingRegisters[9].ToString();
+            hr_logSampleRate.Text = holdingRegisters[10].ToString();
 
-            ir_cycleTimeCurrent.Text = x[0].ToString();
+            ir_cycleTimeCurrent.Text = inputRegisters[0].ToString();
             // These registers hold tenths of a second; for example, 123 is shown as 12.3.
-            ir_cycleTimeLast.Text = string.Format("{0:0.0}",x[1] / 10.0);
-            ir_cycleTime6Cyc.Text = string.Format("{0:0.0}",x[2] / 10.0);
-            ir_cycleTime30Cyc.Text = string.Format("{0:0.0}",x[3] / 10.0);
-            ir_pulseEvent.Text = x[4].ToString();
-            ir_warningState.Text = x[5].ToString();
-            ir_alarmState.Text = x[6].ToString();
-            uint hiWord = x[7];
-            uint lowWord = x[8];
+            ir_cycleTimeLast.Text = string.Format("{0:0.0}",inputRegisters[1] / 10.0);
+            ir_cycleTime6Cyc.Text = string.Format("{0:0.0}",inputRegisters[2] / 10.0);
+            ir_cycleTime30Cyc.Text = string.Format("{0:0.0}",inputRegisters[3] / 10.0);
+            ir_pulseEvent.Text = inputRegisters[4].ToString();
+            ir_warningState.Text = inputRegisters[5].ToString();
+            ir_alarmState.Text = inputRegisters[6].ToString();
+            uint hiWord = inputRegisters[7];
+            uint lowWord = inputRegisters[8];
             // Two 16-bit registers form one 32-bit count of seconds. Example: hi 1 and lo 16 give
             // 65552 s, shown as 0d 18h 12m 32s.
             TimeSpan al_time = TimeSpan.FromSeconds((hiWord << 16) | lowWord);
             ir_alarmDuration.Text = string.Format("{0}d {1}h {2}m {3}s", al_time.Days, al_time.Hours, al_time.Minutes, al_time.Seconds);
             // Flow registers hold hundredths; for example, 1234 is shown as 12.34.
-            ir_flowPPH.Text = string.Format("{0:0.00}",x[9]/100.0);
-            ir_flowPPD.Text = string.Format("{0:0.00}",x[10]/100.0);
-            ir_flowLPH.Text = string.Format("{0:0.00}",x[11]/100.0);
-            ir_flowLPD.Text = string.Format("{0:0.00}",x[12]/100.0);
-            ir_logsNumberEntries.Text = x[13].ToString();
-            ir_logsPercentUsed.Text = x[14].ToString();
-            hiWord = x[15];
-            lowWord = x[16];
+            ir_flowPPH.Text = string.Format("{0:0.00}",inputRegisters[9]/100.0);
+            ir_flowPPD.Text = string.Format("{0:0.00}",inputRegisters[10]/100.0);
+            ir_flowLPH.Text = string.Format("{0:0.00}",inputRegisters[11]/100.0);
+            ir_flowLPD.Text = string.Format("{0:0.00}",inputRegisters[12]/100.0);
+            ir_logsNumberEntries.Text = inputRegisters[13].ToString();
+            ir_logsPercentUsed.Text = inputRegisters[14].ToString();
+            hiWord = inputRegisters[15];
+            lowWord = inputRegisters[16];
             TimeSpan l_time = TimeSpan.FromSeconds((hiWord << 16) | lowWord);
             ir_logsDuration.Text = string.Format("{0}d {1}h {2}m {3}s", l_time.Days, l_time.Hours, l_time.Minutes, l_time.Seconds);
-            ir_hardwareRevision.Text = x[17].ToString();
-            ir_firmwareRevisionY.Text = x[18].ToString();
-            ir_firmwareRevisionMD.Text = x[19].ToString();
-            ir_powerStatus.Text = x[20].ToString();
-            ir_runTimeCycleCount.Text = x[21].ToString();
+            ir_hardwareRevision.Text = inputRegisters[17].ToString();
+            ir_firmwareRevisionY.Text = inputRegisters[18].ToString();
+            ir_firmwareRevisionMD.Text = inputRegisters[19].ToString();
+            ir_powerStatus.Text = inputRegisters[20].ToString();
+            ir_runTimeCycleCount.Text = inputRegisters[21].ToString();
             // A single register of seconds, shown the same way as the durations above.
-            TimeSpan bhvr_time = TimeSpan.FromSeconds(x[22]);
+            TimeSpan bhvr_time = TimeSpan.FromSeconds(inputRegisters[22]);
             ir_runTimeCycleS.Text = string.Format("{0}d {1}h {2}m {3}s", bhvr_time.Days, bhvr_time.Hours, bhvr_time.Minutes, bhvr_time.Seconds);
-            TimeSpan bat_time = TimeSpan.FromSeconds(x[23]);
+            TimeSpan bat_time = TimeSpan.FromSeconds(inputRegisters[23]);
             ir_runTimeBat.Text = string.Format("{0}d {1}h {2}m {3}s", bat_time.Days, bat_time.Hours, bat_time.Minutes, bat_time.Seconds);
-            TimeSpan v24_time = TimeSpan.FromSeconds(x[24]);
+            TimeSpan v24_time = TimeSpan.FromSeconds(inputRegisters[24]);
             ir_runTime24V.Text = string.Format("{0}d {1}h {2}m {3}s", v24_time.Days, v24_time.Hours, v24_time.Minutes, v24_time.Seconds);
-            TimeSpan batCyc_time = TimeSpan.FromSeconds(x[25]);
+            TimeSpan batCyc_time = TimeSpan.FromSeconds(inputRegisters[25]);
             ir_runTimeBatCycS.Text = string.Format("{0}d {1}h {2}m {3}s", batCyc_time.Days, batCyc_time.Hours, batCyc_time.Minutes, batCyc_time.Seconds);
 
             TimeSpan ldt = TimeSpan.FromSeconds(Log_Parsing.logDuration);
