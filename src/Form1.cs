@@ -522,21 +522,18 @@ namespace PF2_PCApp
             // forward.
             if (zoompopup == null)
             {
-                {
-                    AxisLimits al = CycleAvgChart.Plot.GetAxisLimits();
-                    double xMin = al.XMin;
-                    double xMax = al.XMax;
+                AxisLimits al = CycleAvgChart.Plot.GetAxisLimits();
+                double xMin = al.XMin;
+                double xMax = al.XMax;
 
-                    zoompopup = new ZoomControl(transferDelegate, xMin, xMax);
-                    zoompopup.Show();
+                zoompopup = new ZoomControl(transferDelegate, xMin, xMax);
+                zoompopup.Show();
 
-                    int xOffset = 30;
-                    int yOffset = 50;
-                    // Places the popup 30 px right and 50 px down from the form's client origin,
-                    // in screen coordinates.
-                    zoompopup.Location = new Point(PointToScreen(Point.Empty).X + xOffset, PointToScreen(Point.Empty).Y + yOffset);
-                }
-                
+                int xOffset = 30;
+                int yOffset = 50;
+                // Places the popup 30 px right and 50 px down from the form's client origin,
+                // in screen coordinates.
+                zoompopup.Location = new Point(PointToScreen(Point.Empty).X + xOffset, PointToScreen(Point.Empty).Y + yOffset);
             }
             zoompopup.Activate();
         }
@@ -547,7 +544,6 @@ namespace PF2_PCApp
                 var m = CycleAvgChart.GetMouseCoordinates();
 
                 double x = m.x;
-                double xyRatio = CycleAvgChart.Plot.XAxis.Dims.PxPerUnit / CycleAvgChart.Plot.YAxis.Dims.PxPerUnit;
                 var closestPoint = cycleChart6cycPlot.GetPointNearestX(x);
                 double x2 = closestPoint.x;
                 double y2 = closestPoint.y;
@@ -581,7 +577,6 @@ namespace PF2_PCApp
             {
                 var m = CycleAvgChart.GetMouseCoordinates();
                 double x = m.x;
-                double xyRatio = CycleAvgChart.Plot.XAxis.Dims.PxPerUnit / CycleAvgChart.Plot.YAxis.Dims.PxPerUnit;
                 var closestPoint = cycleChart30cycPlot.GetPointNearestX(x);
                 double x2 = closestPoint.x;
                 double y2 = closestPoint.y;
@@ -629,7 +624,6 @@ namespace PF2_PCApp
                 // on it.
                 var m = CycleAvgChart.GetMouseCoordinates(0, 1);
                 double x = m.x;
-                double xyRatio = CycleAvgChart.Plot.XAxis.Dims.PxPerUnit / CycleAvgChart.Plot.RightAxis.Dims.PxPerUnit;
                 double x2 = 0;
                 double y2 = 0;
                 int i2 = 0;
@@ -824,8 +818,6 @@ namespace PF2_PCApp
             if (xMax > xs[xs.Length - 1]) xMax = xs[xs.Length - 1];
             if (xMin > xs[xs.Length - 1]) xMin = xs[xs.Length - 1];
 
-            DateTime dt1 = DateTime.FromOADate(xMin);
-            DateTime dt2 = DateTime.FromOADate(xMax);
             (double oilConsumedPints, double oilConsumedLiters) = Log_Parsing.GetOilConsumed(xMin, xMax);
             // Either pints choice shows pints; every other combo text shows liters.
             if((comboBox_flowGraph.Text == "Pints per Hour") || (comboBox_flowGraph.Text == "Pints per Day"))
