@@ -432,7 +432,7 @@ namespace PF2_PCApp
             LogElement lastLogItem;
             LogElement firstLogItem;
             int currentLogIndex;
-            int numExpectedThirtySecondAvgItems;
+            int numExpectedCycleAverageItems;
             CycleAvgElement lastEntry = new CycleAvgElement();
 
             foreach (var item in Log)
@@ -563,7 +563,7 @@ namespace PF2_PCApp
             // each sample that repeats the previous timestamp, because such a sample is still
             // written even though it adds no gap. Example: stamps 0, 5, 5, 8 give 1 + 8 - 0 + 1 =
             // 10 slots.
-            numExpectedThirtySecondAvgItems = 1 + lastLogItem.Timestamp - firstLogItem.Timestamp;
+            numExpectedCycleAverageItems = 1 + lastLogItem.Timestamp - firstLogItem.Timestamp;
             LogElement prev = null;
             foreach (var item in LinearLog)
             {
@@ -571,14 +571,14 @@ namespace PF2_PCApp
                 {
                     if (item.Timestamp == prev.Timestamp)
                     {
-                        numExpectedThirtySecondAvgItems++;
+                        numExpectedCycleAverageItems++;
                     }
                 }
                 prev = item;
             }
-            thirtySecondAvgTimestampData = new double[numExpectedThirtySecondAvgItems];
-            thirtySecondAvgCycleData = new double[numExpectedThirtySecondAvgItems];
-            Console.WriteLine("Expected items in log: " + numExpectedThirtySecondAvgItems);
+            cycleAverageTimestampData = new double[numExpectedCycleAverageItems];
+            cycleAverage30CycleData = new double[numExpectedCycleAverageItems];
+            Console.WriteLine("Expected items in log: " + numExpectedCycleAverageItems);
 
             foreach (var item in LinearLog)
             {
@@ -602,8 +602,8 @@ namespace PF2_PCApp
                     DateTime itemTimestampDT = LogTimestamp.AddSeconds(newItem.Timestamp);
                     newItem.finalTimestamp = itemTimestampDT.ToOADate();
 
-                    thirtySecondAvgCycleData[currentLogIndex] = newItem.CycletimeLong;
-                    thirtySecondAvgTimestampData[currentLogIndex] = newItem.finalTimestamp;
+                    cycleAverage30CycleData[currentLogIndex] = newItem.CycletimeLong;
+                    cycleAverageTimestampData[currentLogIndex] = newItem.finalTimestamp;
                     currentLogIndex++;
                 }
                 else
@@ -631,8 +631,8 @@ namespace PF2_PCApp
                         }
                         DateTime itemTimestampDT = LogTimestamp.AddSeconds(interpItem.Timestamp);
                         interpItem.finalTimestamp = itemTimestampDT.ToOADate();
-                        thirtySecondAvgCycleData[currentLogIndex] = interpItem.CycletimeLong;
-                        thirtySecondAvgTimestampData[currentLogIndex] = interpItem.finalTimestamp;
+                        cycleAverage30CycleData[currentLogIndex] = interpItem.CycletimeLong;
+                        cycleAverageTimestampData[currentLogIndex] = interpItem.finalTimestamp;
                         currentLogIndex++;
                     }
 
@@ -643,8 +643,8 @@ namespace PF2_PCApp
                     }
                     DateTime itemTimestampDT2 = LogTimestamp.AddSeconds(newItem.Timestamp);
                     newItem.finalTimestamp = itemTimestampDT2.ToOADate();
-                    thirtySecondAvgCycleData[currentLogIndex] = newItem.CycletimeLong;
-                    thirtySecondAvgTimestampData[currentLogIndex] = newItem.finalTimestamp;
+                    cycleAverage30CycleData[currentLogIndex] = newItem.CycletimeLong;
+                    cycleAverageTimestampData[currentLogIndex] = newItem.finalTimestamp;
                     currentLogIndex++;
                 }
                 lastEntry.Timestamp = newItem.Timestamp;
@@ -652,8 +652,8 @@ namespace PF2_PCApp
                 lastEntry.finalTimestamp = newItem.finalTimestamp;
             }
 
-            DateTime firstItemTime = DateTime.FromOADate(thirtySecondAvgTimestampData[0]);
-            DateTime lastItemTime = DateTime.FromOADate(thirtySecondAvgTimestampData[thirtySecondAvgTimestampData.Length - 1]);
+            DateTime firstItemTime = DateTime.FromOADate(cycleAverageTimestampData[0]);
+            DateTime lastItemTime = DateTime.FromOADate(cycleAverageTimestampData[cycleAverageTimestampData.Length - 1]);
             TimeSpan diffTimeSpan = lastItemTime - firstItemTime;
             // The duration counts both endpoints, in seconds. Example: slots from 0 to 9 s give
             // 10.
@@ -661,16 +661,16 @@ namespace PF2_PCApp
             logRunTime = 0;
             // Run time is the number of one-second slots that are not in alarm, so each slot
             // counts as one second.
-            for (int i = 0; i < thirtySecondAvgCycleData.Length; i++)
+            for (int i = 0; i < cycleAverage30CycleData.Length; i++)
             {
-                if (thirtySecondAvgCycleData[i] != Double.PositiveInfinity)
+                if (cycleAverage30CycleData[i] != Double.PositiveInfinity)
                 {
                     logRunTime++;
                 }
             }
         }
-        private static double[] thirtySecondAvgTimestampData;
-        private static double[] thirtySecondAvgCycleData;
+        private static double[] cycleAverageTimestampData;
+        private static double[] cycleAverage30CycleData;
 
         /// <summary>
         /// Returns the mean long cycle time over the non-alarm slots whose timestamps fall between
@@ -687,17 +687,17 @@ namespace PF2_PCApp
             {
                 return (Double.PositiveInfinity, 0);
             }
-            for (int i = 0; i < thirtySecondAvgTimestampData.Length; i++)
+            for (int i = 0; i < cycleAverageTimestampData.Length; i++)
             {
-                if (thirtySecondAvgTimestampData[i] >= XMin)
+                if (cycleAverageTimestampData[i] >= XMin)
                 {
                     i1 = i;
                     break;
                 }
             }
-            for (int i = thirtySecondAvgTimestampData.Length - 1; i >= 0; i--)
+            for (int i = cycleAverageTimestampData.Length - 1; i >= 0; i--)
             {
-                if (thirtySecondAvgTimestampData[i] <= XMax)
+                if (cycleAverageTimestampData[i] <= XMax)
                 {
                     i2 = i;
                     break;
@@ -707,9 +707,9 @@ namespace PF2_PCApp
             int numItems = 0;
             for (int i = i1; i <= i2; i++)
             {
-                if (thirtySecondAvgCycleData[i] != Double.PositiveInfinity)
+                if (cycleAverage30CycleData[i] != Double.PositiveInfinity)
                 {
-                    sum += thirtySecondAvgCycleData[i];
+                    sum += cycleAverage30CycleData[i];
                     numItems++;
                 }
             }
@@ -927,11 +927,11 @@ namespace PF2_PCApp
         /// </summary>
         public static double[] Log_Get_CycleAverage_Timestamp_Plot_Data()
         {
-            return thirtySecondAvgTimestampData;
+            return cycleAverageTimestampData;
         }
         public static double[] Log_Get_CycleAverage_30_Cycle_Plot_Data()
         {
-            return thirtySecondAvgCycleData;
+            return cycleAverage30CycleData;
         }
         public static bool Log_Get_Null()
         {
