@@ -739,16 +739,15 @@ namespace PF2_PCApp
             UInt32 pulsesPerHalfTurn = HoldingRegisters[9].value;
             double oilConsumedPintsPerHour = 0;
 
-            (double avgCycleTime, int numCycles) = GetAverageCycleTime(XMin, XMax);
+            (double avgCycleTime, int numEntriesInTimeSpan) = GetAverageCycleTime(XMin, XMax);
             double cycleInMilliseconds = avgCycleTime * 10;
-            int numEntiresInTimeSpan = numCycles;
-            if (numEntiresInTimeSpan == 0)
+            if (numEntriesInTimeSpan == 0)
             {
                 return (0, 0);
             }
 
             // Every counted slot is one second. Example: 7200 slots is 2 hours.
-            double hrsInTimeSpan = numEntiresInTimeSpan / 3600.0;
+            double hrsInTimeSpan = numEntriesInTimeSpan / 3600.0;
             double OilConsumedPints = 0;
             double OilConsumedLiters = 0;
 
@@ -849,7 +848,7 @@ namespace PF2_PCApp
         {
             if (LinearLog.Count > 0)
             {
-                return LinearLog.Select(x => (double)x.FlowRate_PintsPerHour).ToArray();
+                return LinearLog.Select(x => x.FlowRate_PintsPerHour).ToArray();
             }
             else
             {
@@ -860,7 +859,7 @@ namespace PF2_PCApp
         {
             if (LinearLog.Count > 0)
             {
-                return LinearLog.Select(x => (double)x.FlowRate_LitersPerHour).ToArray();
+                return LinearLog.Select(x => x.FlowRate_LitersPerHour).ToArray();
             }
             else
             {
@@ -871,7 +870,7 @@ namespace PF2_PCApp
         {
             if (LinearLog.Count > 0)
             {
-                return LinearLog.Select(x => (double)x.FlowRate_PintsPerDay).ToArray();
+                return LinearLog.Select(x => x.FlowRate_PintsPerDay).ToArray();
             }
             else
             {
@@ -882,7 +881,7 @@ namespace PF2_PCApp
         {
             if (LinearLog.Count > 0)
             {
-                return LinearLog.Select(x => (double)x.FlowRate_LitersPerDay).ToArray();
+                return LinearLog.Select(x => x.FlowRate_LitersPerDay).ToArray();
             }
             else
             {
@@ -999,8 +998,7 @@ namespace PF2_PCApp
         {
             if (PowerLog.Count > 0)
             {
-                var PowerEvents = PowerLog.Select(x => (double)x.PowerValue).ToArray();
-                return PowerEvents;
+                return PowerLog.Select(x => (double)x.PowerValue).ToArray();
             }
             else
             {
@@ -1033,8 +1031,7 @@ namespace PF2_PCApp
         {
             if (ErrorLog.Count > 0)
             {
-                var ErrorEvents = ErrorLog.Select(x => (double)x.ErrorValue).ToArray();
-                return ErrorEvents;
+                return ErrorLog.Select(x => (double)x.ErrorValue).ToArray();
             }
             else
             {
@@ -1106,9 +1103,7 @@ namespace PF2_PCApp
 
         public static (string, string, string) Log_Get_Info()
         {
-            string tempTS = "";
-            tempTS = LogInfo.LogTimestamp.ToString("dd MMM yyyy HH:mm:ss");
-            return (LogInfo.CustID, LogInfo.MacID, tempTS);
+            return (LogInfo.CustID, LogInfo.MacID, LogInfo.LogTimestamp.ToString("dd MMM yyyy HH:mm:ss"));
         }
 
         public static double Log_Get_Download_Timestamp()
