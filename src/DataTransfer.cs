@@ -1,7 +1,7 @@
 namespace PF2_PCApp
 {
     /// <summary>
-    /// Callback that reports whether the connection was closed.
+    /// Callback from the zoom window: true when it closed, false when its zoom settings changed.
     /// </summary>
     public delegate void DataTransfer(bool closed);
 }

@@ -247,13 +247,13 @@ namespace PF2_PCApp
                         parseState = ParseStates.look_for_label;
                         return;
                     }
-                    String midLabel = "MacID ";
+                    String macidLabel = "MacID ";
                     String fwLabel = "FWRev ";
                     String custidLabel = "CustID ";
                     int i;
-                    if (line.Contains(midLabel) == true)
+                    if (line.Contains(macidLabel) == true)
                     {
-                        i = line.IndexOf(midLabel) + midLabel.Length;
+                        i = line.IndexOf(macidLabel) + macidLabel.Length;
                         if (i != -1)
                         {
                             var subStr = line.Substring(i);
@@ -279,9 +279,9 @@ namespace PF2_PCApp
                             var subStr = line.Substring(i);
                             // The customer ID is taken from between the first and last double
                             // quote. If the quotes are missing, the Substring call throws.
-                            int firstNum = subStr.IndexOf('"') + 1;
-                            int secondNum = subStr.LastIndexOf('"');
-                            var subStr2 = subStr.Substring(firstNum, secondNum - firstNum);
+                            int idStart = subStr.IndexOf('"') + 1;
+                            int idEnd = subStr.LastIndexOf('"');
+                            var subStr2 = subStr.Substring(idStart, idEnd - idStart);
                             LogInfo.CustID = subStr2;
                             return;
                         }
