@@ -730,34 +730,35 @@ namespace PF2_PCApp
         }
         private void SaveCurrentGraphImageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "png files (*.png)|*.png";
-            saveFileDialog.FilterIndex = 1;
-            saveFileDialog.RestoreDirectory = true;
-            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                try
+                saveFileDialog.Filter = "png files (*.png)|*.png";
+                saveFileDialog.FilterIndex = 1;
+                saveFileDialog.RestoreDirectory = true;
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The closed save dialog leaves the screen on the message loop's next pass, and
-                    // the window repaints what it uncovered on the pass after the pause.
-                    // CopyFromScreen grabs whatever is visible inside the form's bounds, including
-                    // its border and any overlapping windows.
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(500);
-                    Application.DoEvents();
-                    Rectangle bounds = this.Bounds;
-                    using (Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height))
+                    try
                     {
-                        using (Graphics g = Graphics.FromImage(bitmap))
+                        // The closed save dialog leaves the screen on the message loop's next
+                        // pass, and the window repaints what it uncovered on the pass after the
+                        // pause. CopyFromScreen grabs whatever is visible inside the form's
+                        // bounds, including its border and any overlapping windows.
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(500);
+                        Application.DoEvents();
+                        Rectangle bounds = this.Bounds;
+                        using (Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height))
                         {
-                            g.CopyFromScreen(new Point(bounds.Left, bounds.Top), Point.Empty, bounds.Size);
+                            using (Graphics g = Graphics.FromImage(bitmap))
+                            {
+                                g.CopyFromScreen(new Point(bounds.Left, bounds.Top), Point.Empty, bounds.Size);
+                            }
+                            bitmap.Save(saveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
                         }
-                        bitmap.Save(saveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
                     }
+                    catch { MessageBox.Show("Failed to save the graph image"); }
                 }
-                catch { MessageBox.Show("Failed to save the graph image"); }
             }
-            saveFileDialog.Dispose();
         }
         private void allowYAxisZoom_CheckedChanged(object sender, EventArgs e)
         {
